@@ -113,11 +113,12 @@ namespace Velnelia.Windows.Forms
 
         public static void RemoveSelectedItems(this ListBox listBox)
         {
-            // SelectedIndex gives the first selected item and becomes -1 once none is left, so
-            // items are removed one at a time until the selection is empty.
-            while (0 <= listBox.SelectedIndex)
+            // The selected indices are copied first and removed from the last to the first, so
+            // each removal leaves the lower indices still pointing at their items.
+            int[] selectedIndices = GetSelectedIndicesCopy(listBox);
+            for (int i = selectedIndices.Length - 1; 0 <= i; i--)
             {
-                listBox.Items.RemoveAt(listBox.SelectedIndex);
+                listBox.Items.RemoveAt(selectedIndices[i]);
             }
         }
 
