@@ -34,20 +34,17 @@ namespace Example
             filterList.ListBoxDoubleClick += (s, e) => status.Text = "Selected: " + filterList.GetSelectedItem<string>();
             flow.Controls.Add(filterList);
 
-            var keys = new LabeledKeysInput { TitleText = "Shortcut" };
-            flow.Controls.Add(keys);
+            flow.Controls.Add(new LabeledKeysInput { TitleText = "Shortcut" });
 
             // An editor panel made from the settings' string and bool properties.
             var settings = new Settings { UserName = "guest", AutoSave = true };
             Controller controller = new DefaultControllerFactory().Create(settings);
-            var apply = new Button { Text = "Apply" };
-            apply.Click += (s, e) =>
+            flow.Controls.Add(controller.Control);
+            flow.Controls.Add(CreateButton("Apply", (s, e) =>
             {
                 controller.UpdateToTarget();
                 status.Text = string.Format("UserName={0}, AutoSave={1}", settings.UserName, settings.AutoSave);
-            };
-            flow.Controls.Add(controller.Control);
-            flow.Controls.Add(apply);
+            }));
 
             // A list whose selected items move and go with ListBoxUtilities.
             var listBox = new ListBox { SelectionMode = SelectionMode.MultiExtended, Size = new Size(120, 120) };
