@@ -54,6 +54,8 @@ namespace Velnelia.Windows.Forms.AutoGeneration
 
         private void SetUpControls()
         {
+            // A control made again replaces the old one, so its bindings go with it.
+            PropertyBindings.Clear();
             Root = new FlowLayoutPanel()
             {
                 FlowDirection = FlowDirection.TopDown,
