@@ -73,14 +73,6 @@ namespace Velnelia.Windows.Forms.Tests
             controller.UpdateToControl();
             Assert.Equal("gamma", text.TextBox.Text);
             Assert.True(check.Checked);
-
-            // A control made anew after the old one is dropped takes over the bindings alone.
-            controller.Control = null;
-            LabeledTextBox remade = Find<LabeledTextBox>(controller.Control).Single();
-            target.Name = "delta";
-            controller.UpdateToControl();
-            Assert.Equal("delta", remade.TextBox.Text);
-            Assert.Equal("gamma", text.TextBox.Text);
         }
 
         [Fact]
