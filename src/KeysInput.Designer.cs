@@ -8,10 +8,10 @@ namespace Velnelia.Windows.Forms {
         /// </summary>
         private readonly System.ComponentModel.Container components = null;
 
-        private CheckBox comboBoxAlt;
-        private CheckBox comboBoxControl;
+        private CheckBox checkBoxAlt;
+        private CheckBox checkBoxControl;
         private ComboBox comboBoxKeyCode;
-        private CheckBox comboBoxShift;
+        private CheckBox checkBoxShift;
 
         /// <summary>
         /// 使用されているすべてのリソースをクリーンアップします。
@@ -31,35 +31,35 @@ namespace Velnelia.Windows.Forms {
         /// コード エディタで変更しないでください。
         /// </summary>
         private void InitializeComponent() {
-            this.comboBoxShift = new System.Windows.Forms.CheckBox();
-            this.comboBoxControl = new System.Windows.Forms.CheckBox();
-            this.comboBoxAlt = new System.Windows.Forms.CheckBox();
+            this.checkBoxShift = new System.Windows.Forms.CheckBox();
+            this.checkBoxControl = new System.Windows.Forms.CheckBox();
+            this.checkBoxAlt = new System.Windows.Forms.CheckBox();
             this.comboBoxKeyCode = new System.Windows.Forms.ComboBox();
             this.SuspendLayout();
             // 
-            // comboBoxShift
+            // checkBoxShift
             // 
-            this.comboBoxShift.Location = new System.Drawing.Point(8, 8);
-            this.comboBoxShift.Name = "comboBoxShift";
-            this.comboBoxShift.Size = new System.Drawing.Size(56, 24);
-            this.comboBoxShift.TabIndex = 0;
-            this.comboBoxShift.Text = "Shift";
+            this.checkBoxShift.Location = new System.Drawing.Point(8, 8);
+            this.checkBoxShift.Name = "checkBoxShift";
+            this.checkBoxShift.Size = new System.Drawing.Size(56, 24);
+            this.checkBoxShift.TabIndex = 0;
+            this.checkBoxShift.Text = "Shift";
             // 
-            // comboBoxControl
+            // checkBoxControl
             // 
-            this.comboBoxControl.Location = new System.Drawing.Point(64, 8);
-            this.comboBoxControl.Name = "comboBoxControl";
-            this.comboBoxControl.Size = new System.Drawing.Size(64, 24);
-            this.comboBoxControl.TabIndex = 1;
-            this.comboBoxControl.Text = "Control";
+            this.checkBoxControl.Location = new System.Drawing.Point(64, 8);
+            this.checkBoxControl.Name = "checkBoxControl";
+            this.checkBoxControl.Size = new System.Drawing.Size(64, 24);
+            this.checkBoxControl.TabIndex = 1;
+            this.checkBoxControl.Text = "Control";
             // 
-            // comboBoxAlt
+            // checkBoxAlt
             // 
-            this.comboBoxAlt.Location = new System.Drawing.Point(136, 8);
-            this.comboBoxAlt.Name = "comboBoxAlt";
-            this.comboBoxAlt.Size = new System.Drawing.Size(40, 24);
-            this.comboBoxAlt.TabIndex = 2;
-            this.comboBoxAlt.Text = "Alt";
+            this.checkBoxAlt.Location = new System.Drawing.Point(136, 8);
+            this.checkBoxAlt.Name = "checkBoxAlt";
+            this.checkBoxAlt.Size = new System.Drawing.Size(40, 24);
+            this.checkBoxAlt.TabIndex = 2;
+            this.checkBoxAlt.Text = "Alt";
             // 
             // comboBoxKeyCode
             // 
@@ -72,9 +72,9 @@ namespace Velnelia.Windows.Forms {
             // KeysInput
             // 
             this.Controls.Add(this.comboBoxKeyCode);
-            this.Controls.Add(this.comboBoxAlt);
-            this.Controls.Add(this.comboBoxControl);
-            this.Controls.Add(this.comboBoxShift);
+            this.Controls.Add(this.checkBoxAlt);
+            this.Controls.Add(this.checkBoxControl);
+            this.Controls.Add(this.checkBoxShift);
             this.Name = "KeysInput";
             this.Size = new System.Drawing.Size(318, 38);
             this.ResumeLayout(false);

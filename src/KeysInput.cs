@@ -33,11 +33,11 @@ namespace Velnelia.Windows.Forms {
                 // Example: key A with Shift and Control checked gives Keys.A | Keys.Shift |
                 // Keys.Control.
                 Keys kd = KeyCode;
-                if (comboBoxShift.Checked)
+                if (checkBoxShift.Checked)
                     kd |= Keys.Shift;
-                if (comboBoxControl.Checked)
+                if (checkBoxControl.Checked)
                     kd |= Keys.Control;
-                if (comboBoxAlt.Checked)
+                if (checkBoxAlt.Checked)
                     kd |= Keys.Alt;
                 return kd;
             }
@@ -52,18 +52,18 @@ namespace Velnelia.Windows.Forms {
         }
 
         public bool Shift {
-            get { return comboBoxShift.Checked; }
-            set { comboBoxShift.Checked = value; }
+            get { return checkBoxShift.Checked; }
+            set { checkBoxShift.Checked = value; }
         }
 
         public bool Control {
-            get { return comboBoxControl.Checked; }
-            set { comboBoxControl.Checked = value; }
+            get { return checkBoxControl.Checked; }
+            set { checkBoxControl.Checked = value; }
         }
 
         public bool Alt {
-            get { return comboBoxAlt.Checked; }
-            set { comboBoxAlt.Checked = value; }
+            get { return checkBoxAlt.Checked; }
+            set { checkBoxAlt.Checked = value; }
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace Velnelia.Windows.Forms {
             AddItemsToComboBoxKeyCode((int)Keys.Space, (int)Keys.Down);
             AddItemsToComboBoxKeyCode((int)Keys.PrintScreen, (int)Keys.Delete);
             AddItemsToComboBoxKeyCode((int)Keys.OemSemicolon, (int)Keys.OemQuestion);
-            AddItemToComboBoxKeyCode((int)Keys.Oemtilde);
+            AddItemToComboBoxKeyCode(Keys.Oemtilde);
             AddItemsToComboBoxKeyCode((int)Keys.OemOpenBrackets, (int)Keys.OemQuotes);
             AddItemToComboBoxKeyCode(Keys.OemBackslash);
             AddItemsToComboBoxKeyCode((int)Keys.NumLock, (int)Keys.Scroll);
