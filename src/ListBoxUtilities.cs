@@ -52,10 +52,10 @@ namespace Velnelia.Windows.Forms
 
         private static void DoSwapItems(ListBox listBox, int index1, int index2)
         {
-            object tmp = listBox.Items[index1];
-            object item1 = listBox.Items[index2];
-            listBox.Items[index2] = tmp;
-            listBox.Items[index1] = item1;
+            object item1 = listBox.Items[index1];
+            object item2 = listBox.Items[index2];
+            listBox.Items[index2] = item1;
+            listBox.Items[index1] = item2;
         }
 
         private static bool HasToNeedToMove(int toIndex, ListBox listBox)
@@ -89,10 +89,9 @@ namespace Velnelia.Windows.Forms
             listBox.BeginUpdate();
             // The loop runs from the last selected index down, so the lowest entry moves first and
             // a selected run at the bottom stays intact.
-            for (int selectedIndex = selectedIndices.Length - 1; 0 <= selectedIndex; selectedIndex--)
+            for (int i = selectedIndices.Length - 1; 0 <= i; i--)
             {
-                int i = selectedIndices[selectedIndex];
-                MoveDown(i, listBox);
+                MoveDown(selectedIndices[i], listBox);
             }
             listBox.EndUpdate();
         }
