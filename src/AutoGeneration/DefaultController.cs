@@ -76,9 +76,9 @@ namespace Velnelia.Windows.Forms.AutoGeneration
             Root.Controls.Add( cols );
 
             // Only public instance properties are listed, including ones declared on base types.
-            PropertyInfo[] techProperties = Target.GetType().GetProperties( BindingFlags.Instance | BindingFlags.Public );
+            PropertyInfo[] properties = Target.GetType().GetProperties( BindingFlags.Instance | BindingFlags.Public );
 
-            foreach( var info in techProperties )
+            foreach( var info in properties )
             {
                 if( CanEdit( info ) )
                 {
@@ -86,13 +86,11 @@ namespace Velnelia.Windows.Forms.AutoGeneration
                     // skipped even when readable and writable.
                     if( info.PropertyType == typeof( string ) )
                     {
-                        LabeledTextBox ctrl = CreateLabeledTextBox( info );
-                        cols.Controls.Add( ctrl );
+                        cols.Controls.Add( CreateLabeledTextBox( info ) );
                     }
                     else if( info.PropertyType == typeof( bool ) )
                     {
-                        CheckBox ctrl = CreateCheckBox( info );
-                        cols.Controls.Add( ctrl );
+                        cols.Controls.Add( CreateCheckBox( info ) );
                     }
                 }
             }
