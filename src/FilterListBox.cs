@@ -531,12 +531,12 @@ namespace Velnelia.Windows.Forms {
         }
 
         private object[] EnumerableToArray(IEnumerable enumerable) {
-            var arrayList = new List<object>();
+            var list = new List<object>();
             foreach (var item in enumerable) {
-                arrayList.Add(item);
+                list.Add(item);
             }
 
-            return arrayList.ToArray();
+            return list.ToArray();
         }
 
         /// <summary>
