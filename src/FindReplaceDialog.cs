@@ -213,11 +213,10 @@ namespace Velnelia.Windows.Forms {
         public void MoveToScreenCenter() {
             // Centers on the primary screen's full bounds, ignoring the taskbar and the screen the
             // owner is on.
-            Screen s = Screen.PrimaryScreen;
-            Rectangle w = s.Bounds;
+            Rectangle bounds = Screen.PrimaryScreen.Bounds;
 
-            this.Top = (w.Height / 2) - (this.Height / 2);
-            this.Left = (w.Width / 2) - (this.Width / 2);
+            this.Top = (bounds.Height / 2) - (this.Height / 2);
+            this.Left = (bounds.Width / 2) - (this.Width / 2);
         }
     }
 }
